@@ -5,14 +5,12 @@ namespace WindowsApplication1
     /// </summary>
     public class SqlReplace
     {
-        //System.Byte[] 要在 System.Byte 之前替换
         private static readonly string[,] SystemTypes = new string[,]
         {
             { "System.String", "string" },
             { "System.Int32", "int" },
             { "System.Int16", "short" },
             { "System.Int64", "long" },
-            { "System.Byte[]", "byte[]" },
             { "System.Byte", "byte" },
             { "System.Boolean", "bool" },
             { "System.Decimal", "decimal" },

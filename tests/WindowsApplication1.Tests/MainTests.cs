@@ -218,7 +218,7 @@ namespace WindowsApplication1.Tests
         }
 
         [Fact]
-        public void RpReplacesEveryTypeNameAndByteArrayBeforeByte()
+        public void RpReplacesEveryTypeNameInTheText()
         {
             Assert.Equal("byte[] a; byte b; long c; DateTime d; bool e", SqlReplace.Rp("System.Byte[] a; System.Byte b; System.Int64 c; System.DateTime d; System.Boolean e"));
         }
