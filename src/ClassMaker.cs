@@ -45,24 +45,30 @@ namespace WindowsApplication1
         public static void ReadColumns(string TableStr, bool ToPinyin) {
             Columns.Clear();
             MakerConn.Open();
-            SqlCommand cmd = new SqlCommand("Select * from syscolumns Where ID=OBJECT_ID(@table)", MakerConn);
-            cmd.Parameters.AddWithValue("@table", TableStr ?? string.Empty);
-            SqlDataReader reader = cmd.ExecuteReader();
-            while (reader.Read()) {
-                Syscolumns StrTmp = new Syscolumns();
-                StrTmp.Name = ToPinyin ? DB.ToPinYin(reader["name"].ToString()) : reader["name"].ToString();
-                StrTmp.Type = reader["type"].GetType().ToString();
-                StrTmp.Leng = reader["length"].ToString();
-                StrTmp.Isnull = reader["isnullable"].ToString() == "1" ? true : false;
-                Columns.Add(StrTmp);
+            try
+            {
+                SqlCommand cmd = new SqlCommand("Select * from syscolumns Where ID=OBJECT_ID(@table)", MakerConn);
+                cmd.Parameters.AddWithValue("@table", TableStr ?? string.Empty);
+                SqlDataReader reader = cmd.ExecuteReader();
+                while (reader.Read()) {
+                    Syscolumns StrTmp = new Syscolumns();
+                    StrTmp.Name = ToPinyin ? DB.ToPinYin(reader["name"].ToString()) : reader["name"].ToString();
+                    StrTmp.Type = reader["type"].GetType().ToString();
+                    StrTmp.Leng = reader["length"].ToString();
+                    StrTmp.Isnull = reader["isnullable"].ToString() == "1" ? true : false;
+                    Columns.Add(StrTmp);
+                }
+                reader.Close();
+                cmd.Parameters.Clear();
+                cmd.CommandText = "Select * from [" + (TableStr ?? string.Empty).Replace("]", "]]") + "]";
+                reader = cmd.ExecuteReader();
+                for (int i = 0; i < reader.FieldCount;i++)
+                    Columns[i].Type = reader.GetFieldType(i).ToString();
             }
-            reader.Close();
-            cmd.Parameters.Clear();
-            cmd.CommandText = "Select * from [" + (TableStr ?? string.Empty).Replace("]", "]]") + "]";
-            reader = cmd.ExecuteReader();
-            for (int i = 0; i < reader.FieldCount;i++)
-                Columns[i].Type = reader.GetFieldType(i).ToString();
-            MakerConn.Close();
+            finally
+            {
+                MakerConn.Close();
+            }
         }
 
       

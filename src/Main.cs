@@ -138,9 +138,9 @@ namespace WindowsApplication1
                 this.ClassText.Text = this.ClassText.Text + "public " + col.Type + "  " + col.Name + "\r\n{\r\n"
                    + " get{" + "return _" + col.Name + ";}\r\n set{\r\n"
                    + (col.Isnull? "":("if (value==null)\r\n{\r\nthrow new Exception(\"" + col.Name + "不能为空\");\r\n}\r\n"))
-                    + "if (value.Length>" + col.Leng + ")\r\n"
+                    + (col.Type != "System.String" && col.Type != "System.Byte[]" ? "" : ("if (value!=null && value.Length>" + col.Leng + ")\r\n"
                     + "{\r\n"
-                   + "throw new Exception(\"" + col.Name + "字段长度不能为超过" + col.Leng + "\");\r\n}\r\n _" + col.Name
+                   + "throw new Exception(\"" + col.Name + "字段长度不能为超过" + col.Leng + "\");\r\n}\r\n")) + " _" + col.Name
                    + "=" + "value" + ";\r\n" 
                    + "}\r\n"
                    + "}\r\n";
@@ -222,11 +222,11 @@ namespace WindowsApplication1
                 Syscolumns col = ClassMaker.Columns[j];
                 if (i == this.WorkTable.Items.Count - 1)
                 {
-                    this.ClassText.Text = this.ClassText.Text + "new SqlParameter(@" + col.Name + ","
+                    this.ClassText.Text = this.ClassText.Text + "new SqlParameter(\"@" + col.Name + "\","
                         + SqlReplace.ConvertToSqlType(col.Type) + "," + col.Leng + ")\r\n };\r\n";
                 }
                 else {
-                    this.ClassText.Text = this.ClassText.Text + "new SqlParameter(@" + col.Name + ","
+                    this.ClassText.Text = this.ClassText.Text + "new SqlParameter(\"@" + col.Name + "\","
                         + SqlReplace.ConvertToSqlType(col.Type) + "," + col.Leng + "),\r\n"; }
 
             }

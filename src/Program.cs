@@ -19,6 +19,8 @@ namespace WindowsApplication1
                 return;
             }
             Application.EnableVisualStyles();
+            //按钮里的异常只提示,不结束程序
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message);
             Application.Run(new Main());
         }
     }

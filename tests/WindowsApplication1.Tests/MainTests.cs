@@ -73,6 +73,8 @@ namespace WindowsApplication1.Tests
         [Fact]
         public void LoadsTheColumnsInOrderWithTypeLengthAndNullability()
         {
+            Find<ComboBox>("comboTable").Text = "dbo.Users";
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => Click("AddToSurceBt"));
             Load("Users");
             Assert.Equal(new[] { "ID", "UserName", "Email", "Age", "IsActive", "CreatedAt" }, Items("SourceTable"));
             Syscolumns userName = ClassMaker.Columns[1];
@@ -115,12 +117,13 @@ namespace WindowsApplication1.Tests
         [Fact]
         public void MakesTheEntityClass()
         {
-            Load("Users", 1, 2);
+            Load("Users", 1, 2, 3);
             Click("MakeClass");
             string text = Text("ClassText");
             Assert.StartsWith("public class Users\n{\n private System.String  _UserName;\nprivate System.String  _Email;\n", text);
-            Assert.Contains("public System.String  UserName\n{\n get{return _UserName;}\n set{\nif (value==null)\n{\nthrow new Exception(\"UserName不能为空\");\n}\nif (value.Length>100)\n", text);
-            Assert.Contains("public System.String  Email\n{\n get{return _Email;}\n set{\nif (value.Length>100)\n", text);
+            Assert.Contains("public System.String  UserName\n{\n get{return _UserName;}\n set{\nif (value==null)\n{\nthrow new Exception(\"UserName不能为空\");\n}\nif (value!=null && value.Length>100)\n", text);
+            Assert.Contains("public System.String  Email\n{\n get{return _Email;}\n set{\nif (value!=null && value.Length>100)\n", text);
+            Assert.Contains("public System.Int16  Age\n{\n get{return _Age;}\n set{\n _Age=value;\n}", text);
             Assert.DoesNotContain("Email不能为空", text);
         }
 
@@ -146,7 +149,7 @@ namespace WindowsApplication1.Tests
             Load("Users", 1, 3);
             Click("btSqlParameter");
             Assert.Equal("private static SqlParameter[] GetParameters() {\nSqlParameter[] parms = new SqlParameter[] {\n"
-                + "new SqlParameter(@UserName,SqlDbType.NVarChar,100),\nnew SqlParameter(@Age,SqlDbType.SmallInt,2)\n };\nreturn  parms;\n}", Text("ClassText"));
+                + "new SqlParameter(\"@UserName\",SqlDbType.NVarChar,100),\nnew SqlParameter(\"@Age\",SqlDbType.SmallInt,2)\n };\nreturn  parms;\n}", Text("ClassText"));
         }
 
         [Fact]
