@@ -51,12 +51,12 @@ namespace WindowsApplication1
                 cmd.Parameters.AddWithValue("@table", TableStr ?? string.Empty);
                 SqlDataReader reader = cmd.ExecuteReader();
                 while (reader.Read()) {
-                    Syscolumns StrTmp = new Syscolumns();
-                    StrTmp.Name = ToPinyin ? DB.ToPinYin(reader["name"].ToString()) : reader["name"].ToString();
-                    StrTmp.Type = reader["type"].GetType().ToString();
-                    StrTmp.Leng = reader["length"].ToString();
-                    StrTmp.Isnull = reader["isnullable"].ToString() == "1" ? true : false;
-                    Columns.Add(StrTmp);
+                    Syscolumns col = new Syscolumns();
+                    col.Name = ToPinyin ? DB.ToPinYin(reader["name"].ToString()) : reader["name"].ToString();
+                    col.Type = reader["type"].GetType().ToString();
+                    col.Leng = reader["length"].ToString();
+                    col.Isnull = reader["isnullable"].ToString() == "1";
+                    Columns.Add(col);
                 }
                 reader.Close();
                 cmd.Parameters.Clear();
