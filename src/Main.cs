@@ -73,11 +73,11 @@ namespace WindowsApplication1
         {
             try
             {
-                this.LbColumnsInfo.Text = "名称:" + ClassMaker.Columns[int.Parse(this.WorkTable.SelectedItem.ToString())].Name.ToString()
+                this.LbColumnsInfo.Text = "名称:" + ClassMaker.Columns[int.Parse(this.WorkTable.SelectedItem.ToString())].Name
                     + "\r\n长度"
-                    + ClassMaker.Columns[int.Parse(this.WorkTable.SelectedItem.ToString())].Leng.ToString()
+                    + ClassMaker.Columns[int.Parse(this.WorkTable.SelectedItem.ToString())].Leng
                      + ",类型:"
-                    + ClassMaker.Columns[int.Parse(this.WorkTable.SelectedItem.ToString())].Type.ToString();
+                    + ClassMaker.Columns[int.Parse(this.WorkTable.SelectedItem.ToString())].Type;
             }
             catch
             {
